@@ -486,3 +486,652 @@ namespace BrinoNor.Client
     }
 
 }
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CabinGradesDto
+    {
+        [JsonProperty("resultNo", Required = Required.Always)]
+        [Required]
+        public string ResultNo { get; set; } = default!;
+        
+        [JsonProperty("grades", Required = Required.Always)]
+        [Required]
+        public global::System.Collections.Generic.ICollection<string> Grades { get; set; } = new global::System.Collections.ObjectModel.Collection<string>();
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CabinGradesDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public CabinGradesDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseContentDto
+    {
+        [JsonProperty("codeToCruiseId", Required = Required.Always)]
+        [Required]
+        public string CodeToCruiseId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+        
+        [JsonProperty("description", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string? Description { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseContentDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public CruiseContentDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseDealDto
+    {
+        [JsonProperty("resultNo", Required = Required.Always)]
+        [Required]
+        public string ResultNo { get; set; } = default!;
+        
+        [JsonProperty("codeToCruiseId", Required = Required.Always)]
+        [Required]
+        public string CodeToCruiseId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+        
+        [JsonProperty("startDate", Required = Required.Always)]
+        public global::System.DateTime StartDate { get; set; }
+        
+        [JsonProperty("nights", Required = Required.Always)]
+        public int Nights { get; set; }
+        
+        [JsonProperty("lineId", Required = Required.Always)]
+        public int LineId { get; set; }
+        
+        [JsonProperty("shipId", Required = Required.Always)]
+        public int ShipId { get; set; }
+        
+        [JsonProperty("price", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public double? Price { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseDealDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public CruiseDealDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseLineDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public int Id { get; set; }
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseLineDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public CruiseLineDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseLinesDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public int Id { get; set; }
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseLinesDtoListSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public global::System.Collections.Generic.ICollection<CruiseLinesDto>? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferActivityLiteDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferCabinPriceLiteDto
+    {
+        [JsonProperty("cabinType", Required = Required.Always)]
+        [Required]
+        public string CabinType { get; set; } = default!;
+        
+        [JsonProperty("price", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public double? Price { get; set; }
+        
+        [JsonProperty("priceCurrency", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string? PriceCurrency { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferDeckDto
+    {
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferDestinationLiteDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferDetailsDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("offerId", Required = Required.Always)]
+        [Required]
+        public string OfferId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+        
+        [JsonProperty("line", Required = Required.Always)]
+        [Required]
+        public CruiseOfferLineDto Line { get; set; } = new CruiseOfferLineDto();
+        
+        [JsonProperty("ship", Required = Required.Always)]
+        [Required]
+        public CruiseOfferShipDto Ship { get; set; } = new CruiseOfferShipDto();
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferDetailsDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public CruiseOfferDetailsDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferFacilityDto
+    {
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class CruiseOfferLineDescriptionDto
+    {
+        [JsonProperty("text", Required = Required.Always)]
+        [Required]
+        public string Text { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class DestinationDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public int Id { get; set; }
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class DestinationDtoListSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public global::System.Collections.Generic.ICollection<DestinationDto>? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class DestinationOfferSearchMetadataEntry
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class EntityIdDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public long Id { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class EntityIdDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public EntityIdDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ExternalIdDto
+    {
+        [JsonProperty("provider", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public SuppliersEnum Provider { get; set; }
+        
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class Int32SuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public int? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class LineOfferSearchMetadataEntry
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class PortOfferSearchMetadataEntry
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ProviderBindingDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public long Id { get; set; }
+        
+        [JsonProperty("brandId", Required = Required.Always)]
+        public long BrandId { get; set; }
+        
+        [JsonProperty("provider", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public SuppliersEnum Provider { get; set; }
+        
+        [JsonProperty("objectType", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public MappedObjectType ObjectType { get; set; }
+        
+        [JsonProperty("externalId", Required = Required.Always)]
+        [Required]
+        public string ExternalId { get; set; } = default!;
+        
+        [JsonProperty("internalId", Required = Required.Always)]
+        [Required]
+        public string InternalId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string? Name { get; set; }
+        
+        [JsonProperty("created", Required = Required.Always)]
+        public global::System.DateTime Created { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ProviderBindingDtoPagedList
+    {
+        [JsonProperty("items", Required = Required.Always)]
+        [Required]
+        public global::System.Collections.Generic.ICollection<ProviderBindingDto> Items { get; set; } = new global::System.Collections.ObjectModel.Collection<ProviderBindingDto>();
+        
+        [JsonProperty("pageNumber", Required = Required.Always)]
+        public int PageNumber { get; set; }
+        
+        [JsonProperty("pageSize", Required = Required.Always)]
+        public int PageSize { get; set; }
+        
+        [JsonProperty("total", Required = Required.Always)]
+        public int Total { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ProviderBindingDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public ProviderBindingDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ProviderBindingForCreationDto
+    {
+        [JsonProperty("brandId", Required = Required.Always)]
+        public long BrandId { get; set; }
+        
+        [JsonProperty("provider", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public SuppliersEnum Provider { get; set; }
+        
+        [JsonProperty("objectType", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public MappedObjectType ObjectType { get; set; }
+        
+        [JsonProperty("externalId", Required = Required.Always)]
+        [Required]
+        public string ExternalId { get; set; } = default!;
+        
+        [JsonProperty("internalId", Required = Required.Always)]
+        [Required]
+        public string InternalId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string? Name { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ProviderBindingForUpdateDto
+    {
+        [JsonProperty("provider", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public SuppliersEnum Provider { get; set; }
+        
+        [JsonProperty("objectType", Required = Required.Always)]
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public MappedObjectType ObjectType { get; set; }
+        
+        [JsonProperty("externalId", Required = Required.Always)]
+        [Required]
+        public string ExternalId { get; set; } = default!;
+        
+        [JsonProperty("internalId", Required = Required.Always)]
+        [Required]
+        public string InternalId { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string? Name { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class SearchCruiseOffersResultDto
+    {
+        [JsonProperty("items", Required = Required.Always)]
+        [Required]
+        public global::System.Collections.Generic.ICollection<CruiseOfferLiteDto> Items { get; set; } = new global::System.Collections.ObjectModel.Collection<CruiseOfferLiteDto>();
+        
+        [JsonProperty("metadata", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public CruiseOfferSearchMetadata? Metadata { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class SearchCruiseOffersResultDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public SearchCruiseOffersResultDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ShipDto
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        public int Id { get; set; }
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+        
+        [JsonProperty("decks", Required = Required.Always)]
+        [Required]
+        public global::System.Collections.Generic.ICollection<DeckDto> Decks { get; set; } = new global::System.Collections.ObjectModel.Collection<DeckDto>();
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ShipDtoSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public ShipDto? Data { get; set; }
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ShipOfferSearchMetadataEntry
+    {
+        [JsonProperty("id", Required = Required.Always)]
+        [Required]
+        public string Id { get; set; } = default!;
+        
+        [JsonProperty("name", Required = Required.Always)]
+        [Required]
+        public string Name { get; set; } = default!;
+    
+    }
+
+}
+
+namespace BrinoNor.Client
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.16.1.0 (NJsonSchema v10.7.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class StringSuccessResponseModel
+    {
+        [JsonProperty("data", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public string? Data { get; set; }
+    
+    }
+
+}
