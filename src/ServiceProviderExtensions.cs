@@ -48,6 +48,7 @@ namespace BrinoNor.Client
             {
                 BaseAddress = new Uri(baseUrl)
             };
+            builder.AddOptions();
 
             foreach ((Type @interface, Type impl) in GetClientTypes())
             {
@@ -67,6 +68,7 @@ namespace BrinoNor.Client
             // A null factory gets one shared client here, built once at registration; a supplied
             // factory is instead called per service type, since each registration is a singleton.
             HttpClient fallbackClient = null;
+            builder.AddOptions();
 
             if (options.HttpClientFactory == null)
             {
