@@ -1,12 +1,4 @@
-using System = global::System;
-using global::System.ComponentModel;
-using global::System.Collections.Generic;
-using global::System.Linq;
-using global::System.Net.Http;
-using global::System.Net.Http.Headers;
-using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
-using global::System.Threading.Tasks;
 using global::System.ComponentModel.DataAnnotations;
 
 namespace BrinoNor.Client
