@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using System.Net.Http;
@@ -33,9 +32,7 @@ namespace BrinoNor.Client
 
                 // Argument order must match the client constructor: options first, then the
                 // HttpClient.
-                var constructorArgs = new object[] { _options, _httpClient };
-
-                return (T)Activator.CreateInstance(clientType, constructorArgs);
+                return (T)Activator.CreateInstance(clientType, _options, _httpClient);
             }
         }
 
